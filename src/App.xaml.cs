@@ -1,0 +1,8 @@
+using System.Windows;
+
+namespace TreeViewExpandAll
+{
+    public partial class App : Application
+    {
+    }
+}
