@@ -1,7 +1,5 @@
 using System;
-using System.CodeDom.Compiler;
 using System.ComponentModel;
-using System.ComponentModel.Design;
 using System.Windows;
 using System.Windows.Controls;
 using System.Collections.ObjectModel;
